@@ -325,7 +325,7 @@ namespace Point_Calculator {
                         } else if (DaysLeft > 1 && DaysLeft < 7) {
                             RemainingTime.Content = "You have " + DaysLeft + " Days left until you reach your target!*";
                             RemainingTimeAlternative.Content = "or " + HoursLeft + " Hours left";
-                        } else if (HoursLeft > 1 && HoursLeft < 1) {
+                        } else if (HoursLeft > 1 && HoursLeft < 24) {
                             RemainingTime.Content = "You have " + HoursLeft + " Hours left until you reach your target!*";
                             RemainingTimeAlternative.Content = "You are really close!";
                         }
@@ -583,7 +583,7 @@ namespace Point_Calculator {
                         } else if (DaysLeft > 1 && DaysLeft < 7) {
                             RemainingTime.Content = "Hedefinize ulaşmaya " + DaysLeft + " Gün kaldı!*";
                             RemainingTimeAlternative.Content = "ya da " + HoursLeft + " Saat kaldı";
-                        } else if (HoursLeft > 1 && HoursLeft < 1) {
+                        } else if (HoursLeft > 1 && HoursLeft < 24) {
                             RemainingTime.Content = "Hedefinize ulaşmaya " + HoursLeft + " Saat kaldı!*";
                             RemainingTimeAlternative.Content = "Çok yakınsınız!";
                         }
@@ -841,7 +841,7 @@ namespace Point_Calculator {
                         } else if (DaysLeft > 1 && DaysLeft < 7) {
                             RemainingTime.Content = "Du brauchst noch " + DaysLeft + " Tage, bis du dein Ziel erreichst!*";
                             RemainingTimeAlternative.Content = "oder " + HoursLeft + " Stunden";
-                        } else if (HoursLeft > 1 && HoursLeft < 1) {
+                        } else if (HoursLeft > 1 && HoursLeft < 24) {
                             RemainingTime.Content = "Du brauchst noch " + HoursLeft + " Stunde, bis du dein Ziel erreichst!*";
                             RemainingTimeAlternative.Content = "Du hast es fast geschafft!";
                         }
@@ -1204,7 +1204,7 @@ namespace Point_Calculator {
                         } else if (DaysLeft > 1 && DaysLeft < 7) {
                             RemainingTime.Content = "You have " + DaysLeft + " Day(s) left until you reach your target! *";
                             RemainingTimeAlternative.Content = "or " + HoursLeft + " Hours left";
-                        } else if (HoursLeft > 1 && HoursLeft < 1) {
+                        } else if (HoursLeft > 1 && HoursLeft < 24) {
                             RemainingTime.Content = "You have " + HoursLeft + " Hour(s) left until you reach your target! *";
                             RemainingTimeAlternative.Content = "You are really close!";
                         }
