@@ -67,7 +67,7 @@ namespace Point_Calculator {
         }
 
         void Credits(object s, RoutedEventArgs e) { //Opens the credits page about the selected language
-            if (Language == "English") {
+            if (Language == "English" || Language == "Pусский" || Language == "Nederlands") {
                 CEnglish = new CreditsEnglish();
                 CEnglish.Show();
             } else if (Language == "Türkçe") {
@@ -82,7 +82,7 @@ namespace Point_Calculator {
         async void ChangeLanguage(object s, RoutedEventArgs e) { //Changes the language
             while (true) {
                 await Task.Delay(1); //This is spamming but it does work for updating the language every millisec.
-                if (LanguageChanger.SelectedItem == EN) {
+                if (LanguageChanger.SelectedItem == EN || LanguageChanger.SelectedItem == RU || LanguageChanger.SelectedItem == NL) {
                     if (Subscribed == 0) { //Sets the strings to the corresponding value
                         SubscriptionDisplay = "Subscription Status: None";
                         SubscriptionToDev = "Subscription Status: None";
@@ -110,7 +110,13 @@ namespace Point_Calculator {
                         StreaksDisplay = "Include Streaks: No";
                         StreaksToDev = "Include Streaks: No";
                     }
-                    Language = "English";
+                    if (LanguageChanger.SelectedItem == RU) {
+                        Language = "Pусский";
+                    } else if (LanguageChanger.SelectedItem == NL) {
+                        Language = "Nederlands";
+                    } else {
+                        Language = "English";
+                    }
                     CreditsText.Content = "Made by PixelHarbor\nwith the help of his friends";
                     CloseButton.Content = "Close";
                     //End of Global Text
@@ -856,10 +862,6 @@ namespace Point_Calculator {
                         FullscreenButton.Content = "Fullscreen ist aus (F11)";
                     }
                     //End of whole third if result
-                } else if (LanguageChanger.SelectedItem == RU) {
-                    Language = "Pусский";
-                } else if (LanguageChanger.SelectedItem == NL) {
-                    Language = "Nederlands";
                 }
                 //End of whole stuff
             }
@@ -1604,7 +1606,7 @@ namespace Point_Calculator {
                 Username = UsernameField.Text;
             }
             if (DetailsTick.IsChecked == true) { //Detailed Share Event
-                if (Language == "English") { //Sends english message
+                if (Language == "English" || Language == "Pусский" || Language == "Nederlands") { //Sends english message
                     Message = "I have taken a Channel Point Meter test and here are my results!\n\nMy picked language: " + Language + " :flag_gb:\nMy Target Points: " + TargetCP + "\nMy Current Points: " + CurrentCP + "\nMy watch them " + SessionTime + " Hours per stream\nMy watch them " + SessionsPerWeek + " Times per week\nMy " + SubscriptionToDev + "\nMy Multiplier: " + Multiplier + "\n" + RaidsDisplay + "\n" + StreaksDisplay + "\n\nI'm " + Percentage.ToString().TrimEnd('\0') + "% Complete to reach my target\n\n**My earning rate**\n" + EarningPerHour + " points/hour\n" + EarningPerSession + " points/stream\n" + EarningPerWeek + " points/week\n\n**Time left before I reach my target**\n" + MonthsLeft + " Months\n" + WeeksLeft + " Weeks\n" + DaysLeft + " Days\n" + HoursLeft + " Hours";
                 } else if (Language == "Türkçe") { //Sends turkish message
                     Message = "Ben bir kanal puan metresi testi aldım ve işte sonuçlarım!\n\nSeçtiğim dil: " + Language + " :flag_tr:\nHedef Puanım: " + TargetCP + "\nŞu anki puanım: " + CurrentCP + "\nOnları her yayında " + SessionTime + " saat izlerim\nHaftada onları " + SessionsPerWeek + " kez izlerim\nBenim " + SubscriptionDisplay + "\nBenim katsayım: " + Multiplier + "\n" + RaidsDisplay + "\n" + StreaksDisplay + "\n\nHedefime ulaşmaya %" + Percentage.ToString().TrimEnd('\0') + " tamamlandı\n\n**Puan kazanma oranlarım**\n" + EarningPerHour + " puan/saat\n" + EarningPerSession + " puan/yayın\n" + EarningPerWeek + " puan/hafta\n\n**Hedefime ulaşmaya kalan süreler**\n" + MonthsLeft + " ay\n" + WeeksLeft + " hafta\n" + DaysLeft + " gün\n" + HoursLeft + " saat";
@@ -1613,7 +1615,7 @@ namespace Point_Calculator {
                 }
                 //End of Detailed Share Event
             } else { //Non-Detailed Share Event
-                if (Language == "English") { //Sends english message
+                if (Language == "English" || Language == "Pусский" || Language == "Nederlands") { //Sends english message
                     Message = "I have " + CurrentCP + " points. I'm " + Percentage.ToString().TrimEnd('\0') + "% Complete to and have " + MonthsLeft + " Months(That's around " + WeeksLeft + " Weeks) left until I reach my target of " + TargetCP + " Points!";
                 } else if (Language == "Türkçe") { //Sends turkish message
                     Message = "Benim " + CurrentCP + " puanım var. " + TargetCP + " puanlık hedefime ulaşmama " + Percentage.ToString().TrimEnd('\0') + "% tamamlandı ve " + MonthsLeft + " ay(Yaklaşık " + WeeksLeft + " hafta) kaldı!";
