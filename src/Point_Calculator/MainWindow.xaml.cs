@@ -322,7 +322,7 @@ namespace Point_Calculator {
                         PercentageText.Content = "You are " + Percentage + "% complete to reach your target!";
                         CurrentDisplay.Content = CurrentCP + " Points";
                         TargetDisplay.Content = TargetCP + " Points";
-                        if (MonthsLeft > 1) {
+                        if (MonthsLeft > 1 && EarningPerSession != 0) {
                             RemainingTime.Content = "You have " + MonthsLeft + " Months left until you reach your target!*";
                             RemainingTimeAlternative.Content = "or " + WeeksLeft + " Weeks left";
                         } else if (WeeksLeft > 1 && DaysLeft < 30) {
@@ -580,7 +580,7 @@ namespace Point_Calculator {
                         PercentageText.Content = "Hedefinize ulaşmaya %" + Percentage + " tamamlandı!";
                         CurrentDisplay.Content = CurrentCP + " Puan";
                         TargetDisplay.Content = TargetCP + " Puan";
-                        if (MonthsLeft > 1) {
+                        if (MonthsLeft > 1 && EarningPerSession != 0) {
                             RemainingTime.Content = "Hedefinize ulaşmaya " + MonthsLeft + " Ay kaldı!*";
                             RemainingTimeAlternative.Content = "ya da " + WeeksLeft + " Hafta kaldı";
                         } else if (WeeksLeft > 1 && DaysLeft < 30) {
@@ -838,7 +838,7 @@ namespace Point_Calculator {
                         PercentageText.Content = "Du bist zu " + Percentage + "% an deinem Ziel angelangt!";
                         CurrentDisplay.Content = CurrentCP + " Punkte";
                         TargetDisplay.Content = TargetCP + " Punkte";
-                        if (MonthsLeft > 1) {
+                        if (MonthsLeft > 1 && EarningPerSession != 0) {
                             RemainingTime.Content = "Du brauchst noch " + MonthsLeft + " Monate, bis du dein Ziel erreichst!*";
                             RemainingTimeAlternative.Content = "oder " + WeeksLeft + " Wochen";
                         } else if (WeeksLeft > 1 && DaysLeft < 30) {
