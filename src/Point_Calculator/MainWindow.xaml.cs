@@ -1626,6 +1626,7 @@ namespace Point_Calculator {
             }
             URL = URLField.Text;
             Webhook(s, e);
+            ShareButton.Background = System.Windows.Media.Brushes.Green;
         }
 
         void Webhook(object s, RoutedEventArgs e) {
