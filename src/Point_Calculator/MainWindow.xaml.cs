@@ -1504,7 +1504,7 @@ namespace Point_Calculator {
                 //End of Fullscreen Function
             }
             if (e.Key == Key.Escape && ResultsPage.Visibility == Visibility.Visible) { //Escape key
-                base.Close(); //Closes the window
+                Application.Current.Shutdown(); //Closes the app
             }
         }
 
