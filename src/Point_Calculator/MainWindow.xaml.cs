@@ -275,7 +275,7 @@ namespace Point_Calculator {
                             SessionTime += (float)0.95;
                         }
                         if (SessionCountField.Text != "" && SessionHourField.Text != "" && SessionMinuteField.Text != "") {
-                            if (Convert.ToInt32(SessionCountField.Text) <= 7 && SessionTime <= 24) {
+                            if (int.TryParse(SessionCountField.Text, out int count) && count <= 7 && SessionTime <= 24) { //A count too big for an int is a lie too
                                 if (SessionTime > 0 && Convert.ToInt32(SessionCountField.Text) > 0) {
                                     CompleteText2.Visibility = Visibility.Visible;
                                     CompleteText2.Content = "Press ENTER to continue";
@@ -533,7 +533,7 @@ namespace Point_Calculator {
                             SessionTime += (float)0.95;
                         }
                         if (SessionCountField.Text != "" && SessionHourField.Text != "" && SessionMinuteField.Text != "") {
-                            if (Convert.ToInt32(SessionCountField.Text) <= 7 && SessionTime <= 24) {
+                            if (int.TryParse(SessionCountField.Text, out int count) && count <= 7 && SessionTime <= 24) { //A count too big for an int is a lie too
                                 if (SessionTime > 0 && Convert.ToInt32(SessionCountField.Text) > 0) {
                                     CompleteText2.Visibility = Visibility.Visible;
                                     CompleteText2.Content = "Devam etmek için ENTER'a basın";
@@ -791,7 +791,7 @@ namespace Point_Calculator {
                             SessionTime += (float)0.95;
                         }
                         if (SessionCountField.Text != "" && SessionHourField.Text != "" && SessionMinuteField.Text != "") {
-                            if (Convert.ToInt32(SessionCountField.Text) <= 7 && SessionTime <= 24) {
+                            if (int.TryParse(SessionCountField.Text, out int count) && count <= 7 && SessionTime <= 24) { //A count too big for an int is a lie too
                                 if (SessionTime > 0 && Convert.ToInt32(SessionCountField.Text) > 0) {
                                     CompleteText2.Visibility = Visibility.Visible;
                                     CompleteText2.Content = "Drücke ENTER um fortzufahren";
@@ -1006,7 +1006,7 @@ namespace Point_Calculator {
                     TargetFieldText.Visibility = Visibility.Visible;
                     TargetField.Visibility = Visibility.Visible;
                 }
-                if (FirstPage.Visibility == Visibility.Visible && (TargetDropdown.Text != "Other" || TargetField.Text != "") && CurrentPointField.Text != "") {
+                if (FirstPage.Visibility == Visibility.Visible && TargetDropdown.Text != "" && (TargetDropdown.Text != "Other" || TargetField.Text != "") && CurrentPointField.Text != "") {
                     CompleteText1.Visibility = Visibility.Visible;
                 } else {
                     CompleteText1.Visibility = Visibility.Hidden;
@@ -1047,7 +1047,7 @@ namespace Point_Calculator {
                             SessionsPerWeek = Convert.ToInt32(SessionCountField.Text);
                             ThirdPage.Visibility = Visibility.Visible;
                         } else if (CompleteText2.Content == "Please don't lie ;)" || CompleteText2.Content == "Lütfen yalan söylemeyin ;)" || CompleteText2.Content == "Bitte lüge nicht ;)") {
-                            if (Convert.ToInt32(SessionCountField.Text) > 7 || SessionTime > 24) {
+                            if (!int.TryParse(SessionCountField.Text, out int count) || count > 7 || SessionTime > 24) {
                                 if (Language == "English") {
                                     MessageBox.Show("One day is 24 hours and one week is 7 days.\nSo please don't lie in this program", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
                                 } else if (Language == "Türkçe") {
@@ -1182,7 +1182,7 @@ namespace Point_Calculator {
                         EarningPerSession = (EarningPerHour * SessionTime) + 450;
                     } else if (Raids && Streak) {
                         EarningPerHour = 320 * Multiplier;
-                        EarningPerSession = (EarningPerHour * SessionTime) + 800;
+                        EarningPerSession = (EarningPerHour * SessionTime) + 700;
                     }
                     EarningPerWeek = EarningPerSession * SessionsPerWeek;
                     WeeksLeft = (TargetCP - CurrentCP) / EarningPerWeek;
@@ -1209,6 +1209,9 @@ namespace Point_Calculator {
                         } else if (HoursLeft > 1 && HoursLeft < 24) {
                             RemainingTime.Content = "You have " + HoursLeft + " Hour(s) left until you reach your target! *";
                             RemainingTimeAlternative.Content = "You are really close!";
+                        } else { //No time left to show, so clear the last results' time
+                            RemainingTime.Content = "";
+                            RemainingTimeAlternative.Content = "";
                         }
                     }
                     ProgressBar.Value = 4;
@@ -1563,7 +1566,7 @@ namespace Point_Calculator {
             ShareButton.Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 27, 27, 27)); //Just reverts the green back to lighter black
         }
 
-        void ShareToDev(object s, RoutedEventArgs e) {
+        async void ShareToDev(object s, RoutedEventArgs e) {
             if (ShareToDevButton.Background != System.Windows.Media.Brushes.Green) {
                 if (HideName == true) {
                     Username = "Anonymous User";
@@ -1582,8 +1585,11 @@ namespace Point_Calculator {
                     Message = "\nLanguage: Dutch :flag_nl:\nTarget Point: " + TargetCP + "\nCurrent Point: " + CurrentCP + "\nWatch hours per stream: " + SessionTime + "\nWatch count per week: " + SessionsPerWeek + "\n" + SubscriptionToDev + "\nPoint Multiplier: " + Multiplier + "\nRaids: " + Raids + "\nStreaks: " + Streak + "\n\nProgress to target: " + Percentage.ToString().TrimEnd('\0') + "%\n\n**Point earn rate**\n" + EarningPerHour + "/hour\n" + EarningPerSession + "/stream\n" + EarningPerWeek + "/week\n\n**Time until target reached**\n" + MonthsLeft + " Months\n" + WeeksLeft + " Weeks\n" + DaysLeft + " Days\n" + HoursLeft + " Hours";
                 }
                 URL = "https://discordapp.com/api/webhooks/WEBHOOK_ID/WEBHOOK_TOKEN";
-                Webhook(s, e); //Send webhook to the developer
-                ShareToDevButton.Background = System.Windows.Media.Brushes.Green;
+                ShareToDevButton.IsEnabled = false; //No second send while this one is on its way
+                if (await Webhook(s, e)) { //Send webhook to the developer
+                    ShareToDevButton.Background = System.Windows.Media.Brushes.Green;
+                }
+                ShareToDevButton.IsEnabled = true;
             } else if (ShareToDevButton.Background == System.Windows.Media.Brushes.Green) { //DO NOT SEND AGAIN WTH
                 if (Language == "English") {
                     MessageBox.Show("To avoid spamming, you can only send one time", "You can only send once", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -1599,7 +1605,7 @@ namespace Point_Calculator {
             }
         }
 
-        void Share(object s, RoutedEventArgs e) {
+        async void Share(object s, RoutedEventArgs e) {
             if (HideName == true) {
                 Username = "Anonymous User";
             } else {
@@ -1625,18 +1631,25 @@ namespace Point_Calculator {
                 //End of Non-Detailed Share Event
             }
             URL = URLField.Text;
-            Webhook(s, e);
-            ShareButton.Background = System.Windows.Media.Brushes.Green;
+            if (await Webhook(s, e)) { //Turns green only when the post went through
+                ShareButton.Background = System.Windows.Media.Brushes.Green;
+            }
         }
 
-        void Webhook(object s, RoutedEventArgs e) {
+        async Task<bool> Webhook(object s, RoutedEventArgs e) {
             var values = new Dictionary<string, string> {
                 { "content", Message },
                 { "username", Username },
                 { "avatar_url", "https://avatar.example/avatar.png" }
             };
             using (var client = new HttpClient()) {
-                var response = client.PostAsync(URL, new FormUrlEncodedContent(values)).GetAwaiter().GetResult();
+                try {
+                    var response = await client.PostAsync(URL, new FormUrlEncodedContent(values)); //Awaited so the window doesn't freeze
+                    return response.IsSuccessStatusCode;
+                } catch (Exception ex) { //Invalid or unreachable URL
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
+                    return false;
+                }
             }
         }
     }
