@@ -56,7 +56,7 @@ namespace Point_Calculator {
 
         void OnLoaded(object s, RoutedEventArgs e) {
             IntPtr hwnd = new WindowInteropHelper(this).Handle;
-            System32.SetWindowLong(hwnd, -16, System32.GetWindowLong(hwnd, -16) & -524289); //Removes the system menu from the window style
+            System32.SetWindowLong(hwnd, System32.GWL_STYLE, System32.GetWindowLong(hwnd, System32.GWL_STYLE) & ~System32.WS_SYSMENU); //Removes the system menu from the window style
             LanguageChanger.SelectedItem = EN; //Sets the language to english by default
             ChangeLanguage(s, e); //Updates the language with the selected language
             UsernameField.Text = System.Environment.UserName;
