@@ -1223,7 +1223,7 @@ namespace Point_Calculator {
                         PercentageBar.Value += 1;
                     }
                     while (PercentageBar.Value > Percentage && ResultsPage.Visibility == Visibility.Visible) { //in case of debuging rage mode
-                        PercentageBar.Value = (double)Percentage;
+                        PercentageBar.Value = Percentage;
                     }
                 }
                 //End of enter keypress checks
